@@ -1,0 +1,128 @@
+using System.Collections.Generic;
+using System.Data.SqlServerCe;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace fireGTA {
+    class Common {
+        public static void sendSQLCommand(string Query) {
+            try {
+                SqlCeConnection connection = new SqlCeConnection(Form1.ConnectString());
+                SqlCeCommand sql_cmd = new SqlCeCommand(Query, connection);
+                connection.Open();
+                sql_cmd.ExecuteNonQuery();
+                connection.Close();
+            }
+
+            catch (System.Exception ex) {
+                // Show any error message.
+                MessageBox.Show("Something went wrong...\n\n" + ex.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+
+        }
+
+        public static void sendSQLCommandA(string Query) {
+            SqlCeConnection connection = new SqlCeConnection(Form1.ConnectStringAddress());
+            SqlCeCommand sql_cmd = new SqlCeCommand(Query, connection);
+            connection.Open();
+            sql_cmd.ExecuteNonQuery();
+            connection.Close();
+        }
+
+        public static int rowCount(string tableName) {
+            SqlCeConnection connection = new SqlCeConnection(Form1.ConnectString());
+            connection.Open();
+            SqlCeCommand command = new SqlCeCommand();
+            command.Connection = connection;
+            command.CommandText = "SELECT COUNT (*) FROM " + tableName;
+            return (int)command.ExecuteScalar();
+        }
+
+        public static int rowCountA(string tableName) {
+            SqlCeConnection connection = new SqlCeConnection(Form1.ConnectStringAddress());
+            connection.Open();
+            SqlCeCommand command = new SqlCeCommand();
+            command.Connection = connection;
+            command.CommandText = "SELECT COUNT (*) FROM " + tableName;
+            return (int)command.ExecuteScalar();
+        }
+
+        public static string editingWhat;
+
+        public enum TableType { data, addresses }
+
+        public static string getResult(TableType Database, string TableName, string ColumnName, string[] Conditions) {
+            string conditionString = "";
+            bool first = true;
+
+            foreach (string condition in Conditions) {
+                if (first) {
+                    conditionString = condition;
+                    first = false;
+                }
+                else conditionString = conditionString + " AND " + condition;
+            }
+
+            SqlCeConnection conn = new SqlCeConnection();
+            if (Database == TableType.data) conn.ConnectionString = Form1.ConnectString();
+            if (Database == TableType.addresses) conn.ConnectionString = Form1.ConnectStringAddress();
+            SqlCeCommand comm = new SqlCeCommand();
+            comm.CommandText = "SELECT [" + ColumnName + "] FROM [" + TableName + "] WHERE " + conditionString;
+            conn.Open();
+            comm.Connection = conn;
+            return System.Convert.ToString(comm.ExecuteScalar());
+        }
+
+        public static string[] checkFireCallTotals() {
+            List<string> tempArray = new List<string>();
+
+            SqlCeConnection Conn = new SqlCeConnection(Form1.ConnectString());
+            SqlCeCommand Comm = new SqlCeCommand();
+            SqlCeDataReader Rdr = null;
+            Comm.CommandText = "SELECT [Calls], [Engine] FROM [EngineAvailability] WHERE [Calls]>=10";
+           
+            Conn.Open();
+            Comm.Connection = Conn;
+            Rdr = Comm.ExecuteReader();
+
+            while (Rdr.Read()) {
+                tempArray.Add(Rdr["Engine"].ToString());
+            }
+
+            return tempArray.ToArray();
+        }
+
+        public static void shopEngine(string EngineNo) {
+            frmShopDetails frm = new frmShopDetails();
+            frm.EngineNo = EngineNo;
+            frm.ShowDialog();
+        }
+
+        public static void updateSoftware(string startupPath) {
+            DialogResult confirm = MessageBox.Show("You will need internet connection to update.\n\nContinue?", "Alert", MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
+            if (confirm == DialogResult.Yes) {
+
+                using (var client = new System.Net.WebClient()) {
+                    try {
+                        client.OpenRead("http://www.google.com/");
+                    }
+
+                    catch {
+                        MessageBox.Show("It appears that your computer cannot connect to Google at this time.\n\nMake sure you have internet connection and try again.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        return;
+                    }
+                }
+
+                using (var request = new System.Net.WebClient()) {
+                    request.Credentials = new System.Net.NetworkCredential("USERNAME_PLACEHOLDER", "PASSWORD_PLACEHOLDER");
+                    var fileData = request.DownloadData("ftp://updates.example/update.exe");
+                    File.WriteAllBytes(startupPath + "\\update.exe", fileData);
+                }
+
+                System.Diagnostics.Process.Start(startupPath + "\\update.exe");
+                Application.Exit();
+            }
+        }
+    }
+}
