@@ -6,10 +6,15 @@ using System.Windows.Forms;
 
 namespace fireGTA {
     class Common {
-        public static void sendSQLCommand(string Query) {
+        /// <summary>
+        /// Values, if any, fill the parameters @p0, @p1 and so on in the order given.
+        /// </summary>
+        public static void sendSQLCommand(string Query, params object[] Values) {
             try {
                 SqlCeConnection connection = new SqlCeConnection(Form1.ConnectString());
                 SqlCeCommand sql_cmd = new SqlCeCommand(Query, connection);
+                for (int i = 0; i < Values.Length; i++)
+                    sql_cmd.Parameters.AddWithValue("@p" + i, Values[i]);
                 connection.Open();
                 sql_cmd.ExecuteNonQuery();
                 connection.Close();
@@ -52,7 +57,7 @@ namespace fireGTA {
 
         public enum TableType { data, addresses }
 
-        public static string getResult(TableType Database, string TableName, string ColumnName, string[] Conditions) {
+        public static string getResult(TableType Database, string TableName, string ColumnName, params string[] Conditions) {
             string conditionString = "";
             bool first = true;
 

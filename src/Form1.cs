@@ -101,7 +101,7 @@ namespace fireGTA
             {
                 // Quotes are doubled so an engine name containing an apostrophe stays a valid SQL
                 // literal.
-                string calls = Common.getResult(Common.TableType.STANDARD, "EngineAvailability", "Calls", "[Engine]='" + (engine ?? "").Replace("'", "''") + "'");
+                string calls = Common.getResult(Common.TableType.data, "EngineAvailability", "Calls", "[Engine]='" + (engine ?? "").Replace("'", "''") + "'");
                 string alert = "Engine '"+engine+"' has reached or exceeded 10 calls without visiting a shop (current calls: "+calls+")\n\nWould you like to shop this engine now?";
                 if (MessageBox.Show(alert, "Alert", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == System.Windows.Forms.DialogResult.Yes)
                     Common.shopEngine(engine);

@@ -38,9 +38,9 @@ namespace fireGTA
             string engine = txtEngine.Text;
             Common.shopEngine(engine);
             string safeEngine = (engine ?? "").Replace("'", "''");
-            setForm(engine, Common.getResult(Common.TableType.STANDARD, "EngineAvailability", "Status", "[Engine]='" + safeEngine + "'"),
-                Common.getResult(Common.TableType.STANDARD, "EngineAvailability", "Battalion", "[Engine]='" + safeEngine + "'"),
-                Common.getResult(Common.TableType.STANDARD, "EngineAvailability", "Calls", "[Engine]='" + safeEngine + "'"));
+            setForm(engine, Common.getResult(Common.TableType.data, "EngineAvailability", "Status", "[Engine]='" + safeEngine + "'"),
+                Common.getResult(Common.TableType.data, "EngineAvailability", "Battalion", "[Engine]='" + safeEngine + "'"),
+                Common.getResult(Common.TableType.data, "EngineAvailability", "Calls", "[Engine]='" + safeEngine + "'"));
         }
     }
 }

@@ -240,6 +240,20 @@ namespace fireGTA
             }
         }
 
+        /// <summary>
+        /// Fills the alert with a call typed by the dispatcher, in place of setNewAlert's random
+        /// draw.
+        /// </summary>
+        public void setCustomAlert(string Type, string Location, string Vehicles, string Victims, string Battalion)
+        {
+            lblMaj.Text = Type;
+            lblMin.Text = Location;
+            lblVehicles.Text = Vehicles;
+            lblVictims.Text = Victims;
+            perferredBattalion = Battalion;
+            resetEngines();
+        }
+
         private void cmdAdd_Click(object sender, EventArgs e)
         {
             // The empty check and the two header texts are the only entries that are not engines.
