@@ -1,6 +1,7 @@
 // Stand-in for SQL Server Compact (System.Data.SqlServerCe), which is Windows-only native code
 // that no registry here serves. It holds only the members that fireGTA calls and hands each call
 // on to SQLite through Mono.Data.Sqlite, keeping the SQL CE behaviour that the code relies on.
+using System.Collections.Generic;
 using System.Data;
 using Mono.Data.Sqlite;
 
@@ -9,6 +10,7 @@ namespace System.Data.SqlServerCe
     public class SqlCeConnection
     {
         internal readonly SqliteConnection Sqlite = new SqliteConnection();
+        internal readonly List<SqlCeCommand> Commands = new List<SqlCeCommand>();
         private string connectionString;
 
         public SqlCeConnection() { }
@@ -34,7 +36,17 @@ namespace System.Data.SqlServerCe
 
         public void Open() { Sqlite.Open(); }
 
-        public void Close() { Sqlite.Close(); }
+        /// <summary>
+        /// Like SQL CE, Close lets go of the file: SQLite keeps it open while a command run on the
+        /// connection still holds its reader or statement, so those are ended first.
+        /// </summary>
+        public void Close()
+        {
+            foreach (SqlCeCommand command in Commands)
+                command.Release();
+            Commands.Clear();
+            Sqlite.Close();
+        }
     }
 
     public class SqlCeParameterCollection
@@ -78,7 +90,14 @@ namespace System.Data.SqlServerCe
             if (reader != null) reader.Close();
             command.Connection = Connection.Sqlite;
             command.CommandText = CommandText;
+            if (!Connection.Commands.Contains(this)) Connection.Commands.Add(this);
             return command;
+        }
+
+        internal void Release()
+        {
+            if (reader != null) reader.Close();
+            command.Connection = null;
         }
 
         public int ExecuteNonQuery() { return Prepare().ExecuteNonQuery(); }
