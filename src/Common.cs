@@ -10,19 +10,22 @@ namespace fireGTA {
         /// Values, if any, fill the parameters @p0, @p1 and so on in the order given.
         /// </summary>
         public static void sendSQLCommand(string Query, params object[] Values) {
+            SqlCeConnection connection = new SqlCeConnection(Form1.ConnectString());
             try {
-                SqlCeConnection connection = new SqlCeConnection(Form1.ConnectString());
                 SqlCeCommand sql_cmd = new SqlCeCommand(Query, connection);
                 for (int i = 0; i < Values.Length; i++)
                     sql_cmd.Parameters.AddWithValue("@p" + i, Values[i]);
                 connection.Open();
                 sql_cmd.ExecuteNonQuery();
-                connection.Close();
             }
 
             catch (System.Exception ex) {
                 // Show any error message.
                 MessageBox.Show("Something went wrong...\n\n" + ex.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+
+            finally {
+                connection.Close();
             }
 
         }
@@ -31,8 +34,13 @@ namespace fireGTA {
             SqlCeConnection connection = new SqlCeConnection(Form1.ConnectStringAddress());
             SqlCeCommand sql_cmd = new SqlCeCommand(Query, connection);
             connection.Open();
-            sql_cmd.ExecuteNonQuery();
-            connection.Close();
+            try {
+                sql_cmd.ExecuteNonQuery();
+            }
+
+            finally {
+                connection.Close();
+            }
         }
 
         public static int rowCount(string tableName) {
@@ -41,7 +49,9 @@ namespace fireGTA {
             SqlCeCommand command = new SqlCeCommand();
             command.Connection = connection;
             command.CommandText = "SELECT COUNT (*) FROM " + tableName;
-            return (int)command.ExecuteScalar();
+            int count = (int)command.ExecuteScalar();
+            connection.Close();
+            return count;
         }
 
         public static int rowCountA(string tableName) {
@@ -50,7 +60,9 @@ namespace fireGTA {
             SqlCeCommand command = new SqlCeCommand();
             command.Connection = connection;
             command.CommandText = "SELECT COUNT (*) FROM " + tableName;
-            return (int)command.ExecuteScalar();
+            int count = (int)command.ExecuteScalar();
+            connection.Close();
+            return count;
         }
 
         public static string editingWhat;
@@ -76,7 +88,9 @@ namespace fireGTA {
             comm.CommandText = "SELECT [" + ColumnName + "] FROM [" + TableName + "] WHERE " + conditionString;
             conn.Open();
             comm.Connection = conn;
-            return System.Convert.ToString(comm.ExecuteScalar());
+            string result = System.Convert.ToString(comm.ExecuteScalar());
+            conn.Close();
+            return result;
         }
 
         public static string[] checkFireCallTotals() {
@@ -94,6 +108,8 @@ namespace fireGTA {
             while (Rdr.Read()) {
                 tempArray.Add(Rdr["Engine"].ToString());
             }
+            Rdr.Close();
+            Conn.Close();
 
             return tempArray.ToArray();
         }

@@ -270,6 +270,8 @@ namespace fireGTA
                 this.cmdClear.Enabled = false;
             }
             this.lblStatus.Text = reader["Status"].ToString();
+            reader.Close();
+            connection.Close();
         }
 
         /// <summary>
@@ -283,6 +285,7 @@ namespace fireGTA
             adapter.SelectCommand.Parameters.AddWithValue("@ID", this.ID ?? string.Empty);
             DataSet set = new DataSet();
             adapter.Fill(set);
+            connection.Close();
             this.dtaEvents.DataSource = set.Tables[0];
         }
     }

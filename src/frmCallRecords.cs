@@ -24,6 +24,7 @@ namespace fireGTA
             SqlCeDataAdapter adapter = new SqlCeDataAdapter("SELECT * FROM Calls", connection);
             DataSet set = new DataSet();
             adapter.Fill(set);
+            connection.Close();
             this.dtaCalls.DataSource = set.Tables[0];
         }
 

@@ -129,6 +129,8 @@ namespace fireGTA {
                     address[addressCount].KeyPress += new KeyPressEventHandler(antiApostrophe);
                     addressCount++;
                 }
+                rdr.Close();
+                conn.Close();
                 #endregion
             }
 
@@ -185,6 +187,8 @@ namespace fireGTA {
                     address[addressCount].KeyPress += new KeyPressEventHandler(antiApostrophe);
                     addressCount++;
                 }
+                rdr.Close();
+                conn.Close();
                 #endregion
             }
 
@@ -241,6 +245,8 @@ namespace fireGTA {
                         optInter[addressCount].Checked = true;
                     addressCount++;
                 }
+                rdr.Close();
+                conn.Close();
                 #endregion
             }
         }
@@ -412,7 +418,10 @@ namespace fireGTA {
 
             #region Update the flowlayout panel and make it render again... sorta-kinda
             // Removes the row group boxes from the panel before the arrays are emptied, so
-            // reloading does not show each row twice.
+            // reloading does not show each row twice. Disposing a row also frees its labels and
+            // boxes.
+            foreach(GroupBox row in grpBox)
+                row.Dispose();
             flwMain.Controls.Clear();
             // The arrays are emptied because Load fills them from index 0 by growing them by one
             // per row.

@@ -75,6 +75,7 @@ namespace fireGTA
             SqlCeDataAdapter adapter = new SqlCeDataAdapter("SELECT [Engine] FROM EngineAvailability", connection);
             DataSet set = new DataSet();
             adapter.Fill(set);
+            connection.Close();
             this.dtaEngines.DataSource = set.Tables[0];
         }
 

@@ -111,6 +111,7 @@ namespace fireGTA
             // the form without filling it.
             if (TotalRows == 0)
             {
+                SQLConn.Close();
                 tmrSound.Enabled = false;
                 alert.Stop();
                 MessageBox.Show("An alert tried to launch, but there were no alerts stored in the database.\n\nTo remedy this problem, right click the box in the bottom left and click \"Edit Emergencies\".", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -152,6 +153,7 @@ namespace fireGTA
                 int addresses = Common.rowCountA("Addresses");
                 if (Common.rowCountA("Addresses") == 0)
                 {
+                    SQLConn.Close();
                     tmrSound.Enabled = false;
                     alert.Stop();
                     MessageBox.Show("An alert tried to launch, but there were no addresses stored in the database.\n\nTo remedy this problem, right click the box in the bottom left and click \"Edit Addresses\".", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -161,6 +163,7 @@ namespace fireGTA
                 // Picks a 1-based row from 1 to the address count inclusive, using the same
                 // read-forward approach as the alert pick.
                 int rigCount = rand.Next(1, addresses + 1);
+                SQLRead.Close();
                 SQLRead = SQLCmd.ExecuteReader();
                 for (int z = 0; z < rigCount; z++)
                 {
@@ -177,6 +180,7 @@ namespace fireGTA
                 int ct = 0;
                 if (Common.rowCountA("Intersections") == 0)
                 {
+                    SQLConn.Close();
                     tmrSound.Enabled = false;
                     alert.Stop();
                     MessageBox.Show("An alert tried to launch, but there were no intersections stored in the database.\n\nTo remedy this problem, right click the box in the bottom left and click \"Edit Intersections\".", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -190,6 +194,7 @@ namespace fireGTA
                     ct++;
                 }
                 int rigCount = rand.Next(1, ct + 1);
+                SQLRead.Close();
                 SQLRead = SQLCmd.ExecuteReader();
                 for (int z = 0; z < rigCount; z++)
                 {
@@ -198,6 +203,8 @@ namespace fireGTA
                 lblMin.Text = SQLRead["StreetCorner"].ToString();
                 perferredBattalion = SQLRead["RespondingBattalion"].ToString();
             }
+            SQLRead.Close();
+            SQLConn.Close();
             if (UsesAddress)
             {
                 // Victims range from 0 up to the address's MaxVictims inclusive. A MaxVictims of 5
@@ -238,6 +245,8 @@ namespace fireGTA
             {
                 cboEngine.Items.Add(engines["Engine"].ToString());
             }
+            engines.Close();
+            fire.Close();
         }
 
         /// <summary>
@@ -337,6 +346,8 @@ namespace fireGTA
             {
                 cboEngine.Items.Add(engines["Engine"].ToString());
             }
+            engines.Close();
+            fire.Close();
             // Rebuilding the list brings back engines already added to this call, so they are
             // removed again here.
             if (RespondingUnits != null)

@@ -26,6 +26,7 @@ namespace fireGTA
             SqlCeDataAdapter adapter = new SqlCeDataAdapter("SELECT [Engine], [Stall] FROM ShopsEngines", connection);
             DataSet set = new DataSet();
             adapter.Fill(set);
+            connection.Close();
             dtaShop.DataSource = set.Tables[0];
         }
 

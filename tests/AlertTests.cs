@@ -34,6 +34,7 @@ namespace fireGTA.Tests
             Assert.Equal("N/A", Ui.Get<TextBox>(alert, "lblVehicles").Text);
             Assert.InRange(int.Parse(Ui.Get<TextBox>(alert, "lblVictims").Text), 0, 3);
             Assert.Equal(new[] { "*  Requested Battalion:", "E51", "*  Other Engines:", "E1" }, Items(Engines(alert)));
+            Assert.Equal(0, OpenDatabaseFiles());
         }
 
         [Fact]
@@ -56,6 +57,7 @@ namespace fireGTA.Tests
             Addresses("DELETE FROM Alerts; INSERT INTO Alerts VALUES ('Car Fire', '0', '1')");
             Assert.Contains("no intersections stored", Ui.Boxes(DialogResult.OK, () => Ui.Click(main, "cmdForceEmer")).Single());
             Assert.Null(Ui.Open<frmNewJob>());
+            Assert.Equal(0, OpenDatabaseFiles());
         }
 
         [Fact]
@@ -111,6 +113,7 @@ namespace fireGTA.Tests
             Add(alert, "E7");
             Ui.Click(alert, "cmdAccept");
             Assert.Equal(Rows("SELECT ID FROM Calls"), Rows("SELECT ID FROM EngineAvailability WHERE Engine='E7'"));
+            Assert.Equal(0, OpenDatabaseFiles());
         }
 
         [Fact]

@@ -47,6 +47,7 @@ namespace fireGTA.Tests
             Assert.Equal(new[] { "E51|Available|", "E2|Available|" }, Rows("SELECT Engine, Status, ID FROM EngineAvailability"));
             Assert.False(Ui.Get<Button>(detail, "cmdReturn").Enabled);
             Assert.Empty(Calls(main));
+            Assert.Equal(0, OpenDatabaseFiles());
         }
 
         [Fact]

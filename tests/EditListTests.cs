@@ -38,6 +38,7 @@ namespace fireGTA.Tests
             Save(list);
             Assert.Equal(new[] { "7 Elm St|1|B2", "9 Pine Rd|4|B7" }, AddressRows("SELECT * FROM Addresses"));
             Assert.Equal(2, Ui.Get<TextBox[]>(list, "address").Length);
+            Assert.Equal(0, OpenDatabaseFiles());
 
             Ui.Click(list, "cmdBack");
             Assert.True(main.Visible);

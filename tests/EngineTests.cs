@@ -52,6 +52,7 @@ namespace fireGTA.Tests
             Assert.Equal("B5", Ui.Get<TextBox>(detail, "txtBat").Text);
             Assert.Equal("12", Ui.Get<TextBox>(detail, "txtCalls").Text);
             Assert.True(Ui.Get<Button>(detail, "cmdShop").Enabled);
+            Assert.Equal(0, OpenDatabaseFiles());
         }
 
         [Fact]
@@ -87,6 +88,7 @@ namespace fireGTA.Tests
             Ui.Click(shop, "cmdReturn");
             Assert.Equal(new[] { "E51|Available", "E2|Shopped" }, Rows("SELECT Engine, Status FROM EngineAvailability"));
             Assert.Equal(new[] { "E2" }, Column(grid, "Engine"));
+            Assert.Equal(0, OpenDatabaseFiles());
         }
     }
 }

@@ -5,6 +5,7 @@ using System.Data.SqlServerCe;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using Mono.Unix;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -66,6 +67,15 @@ namespace fireGTA.Tests
             new SqlCeDataAdapter(sql, connection).Fill(set);
             connection.Close();
             return set.Tables[0].Rows.Cast<DataRow>().Select(row => string.Join("|", row.ItemArray)).ToArray();
+        }
+
+        /// <summary>
+        /// How many handles the program holds on the database files: none once every connection
+        /// that it opened is closed again.
+        /// </summary>
+        protected static int OpenDatabaseFiles()
+        {
+            return Directory.GetFiles("/proc/self/fd").Count(fd => (UnixPath.TryReadLink(fd) ?? "").Contains(".sdf"));
         }
 
         protected static Form1 Main()

@@ -87,6 +87,7 @@ namespace fireGTA.Tests
             Assert.Same(main, records.MdiParent);
             DataGridView grid = Ui.Get<DataGridView>(records, "dtaCalls");
             Assert.Equal(new[] { "1112", "1113" }, grid.Rows.Cast<DataGridViewRow>().Select(row => row.Cells["ID"].Value.ToString()));
+            Assert.Equal(0, OpenDatabaseFiles());
         }
 
         [Fact]
