@@ -180,8 +180,7 @@ namespace fireGTA
         /// </summary>
         private void tmrTime_Tick(object sender, EventArgs e)
         {
-            DateTime now = new DateTime();
-            now = DateTime.Now;
+            DateTime now = DateTime.Now;
             now = now.AddHours(1);
             txtDate.Text = now.ToString("T", System.Globalization.CultureInfo.CreateSpecificCulture("hr-HR"));
         }

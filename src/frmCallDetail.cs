@@ -75,8 +75,8 @@ namespace fireGTA
             // declining still lets the return go ahead.
             foreach (string str in Common.checkFireCallTotals())
             {
-                string result = Common.getResult(Common.TableType.data, "EngineAvailability", "Calls", new string[] { "[Engine]='" + escapeSql(str) + "'" });
-                if (MessageBox.Show(string.Concat(new object[] { "Engine '", str, "' has reached or exceeded 10 calls without visiting a shop (current calls: ", result, ")\n\nWould you like to shop this engine now?" }), "Alert", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
+                string result = Common.getResult(Common.TableType.data, "EngineAvailability", "Calls", "[Engine]='" + escapeSql(str) + "'");
+                if (MessageBox.Show("Engine '" + str + "' has reached or exceeded 10 calls without visiting a shop (current calls: " + result + ")\n\nWould you like to shop this engine now?", "Alert", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
                 {
                     Common.shopEngine(str);
                 }

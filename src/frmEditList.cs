@@ -92,31 +92,31 @@ namespace fireGTA {
                     // current Width. So a label's Text and AutoSize must be set before the next
                     // control reads its Width. If the label is W wide, the text box sits at 5 + W
                     // + 5, and the next label at that position + 150 + 5.
-                    address[addressCount].Left = Convert.ToInt32(sayAddress[addressCount].Left + sayAddress[addressCount].Width + 5);
+                    address[addressCount].Left = sayAddress[addressCount].Left + sayAddress[addressCount].Width + 5;
                     address[addressCount].Width = 150;
                     grpBox[addressCount].Controls.Add(sayBattalion[addressCount]);
                     sayBattalion[addressCount].AutoSize = true;
                     sayBattalion[addressCount].Text = "Responding Battalion:";
-                    sayBattalion[addressCount].Left = Convert.ToInt32(address[addressCount].Left + address[addressCount].Width + 5);
+                    sayBattalion[addressCount].Left = address[addressCount].Left + address[addressCount].Width + 5;
                     sayBattalion[addressCount].Top = 18;
                     grpBox[addressCount].Controls.Add(cboBat[addressCount]);
-                    cboBat[addressCount].Left = Convert.ToInt32(sayBattalion[addressCount].Left + sayBattalion[addressCount].Width + 5);
+                    cboBat[addressCount].Left = sayBattalion[addressCount].Left + sayBattalion[addressCount].Width + 5;
                     cboBat[addressCount].Top = 15;
                     grpBox[addressCount].Controls.Add(sayVictims[addressCount]);
                     // Left is set before Text here. That is harmless because only the next control
                     // reads this label's Width, after Text is set.
-                    sayVictims[addressCount].Left = Convert.ToInt32(cboBat[addressCount].Left + cboBat[addressCount].Width + 5);
+                    sayVictims[addressCount].Left = cboBat[addressCount].Left + cboBat[addressCount].Width + 5;
                     sayVictims[addressCount].Top = 18;
                     sayVictims[addressCount].Text = "Possible Victims:";
                     sayVictims[addressCount].AutoSize = true;
                     grpBox[addressCount].Controls.Add(victims[addressCount]);
-                    victims[addressCount].Left = Convert.ToInt32(sayVictims[addressCount].Left + sayVictims[addressCount].Width + 5);
+                    victims[addressCount].Left = sayVictims[addressCount].Left + sayVictims[addressCount].Width + 5;
                     victims[addressCount].Top = 15;
                     victims[addressCount].Width = 20;
                     // At most two characters, for example "12". The value is saved as text.
                     victims[addressCount].MaxLength = 2;
                     // Row height is the text box height plus 30 px of padding.
-                    grpBox[addressCount].Height = Convert.ToInt32(address[addressCount].Height + 30);
+                    grpBox[addressCount].Height = address[addressCount].Height + 30;
                     // Items must be filled before SelectedIndex is set below. IndexOf returns -1
                     // when there is no match, which leaves nothing selected. For loaded rows a
                     // match is always found, since the list was built from the same column.
@@ -168,19 +168,19 @@ namespace fireGTA {
                     sayAddress[addressCount].Location = new System.Drawing.Point(5, 18);
                     grpBox[addressCount].Controls.Add(address[addressCount]);
                     address[addressCount].Top = 15;
-                    address[addressCount].Left = Convert.ToInt32(sayAddress[addressCount].Left + sayAddress[addressCount].Width + 5);
+                    address[addressCount].Left = sayAddress[addressCount].Left + sayAddress[addressCount].Width + 5;
                     address[addressCount].Width = 150;
                     grpBox[addressCount].Controls.Add(sayBattalion[addressCount]);
                     sayBattalion[addressCount].AutoSize = true;
                     sayBattalion[addressCount].Text = "Responding Battalion:";
-                    sayBattalion[addressCount].Left = Convert.ToInt32(address[addressCount].Left + address[addressCount].Width + 5);
+                    sayBattalion[addressCount].Left = address[addressCount].Left + address[addressCount].Width + 5;
                     sayBattalion[addressCount].Top = 18;
                     grpBox[addressCount].Controls.Add(cboBat[addressCount]);
-                    cboBat[addressCount].Left = Convert.ToInt32(sayBattalion[addressCount].Left + sayBattalion[addressCount].Width + 5);
+                    cboBat[addressCount].Left = sayBattalion[addressCount].Left + sayBattalion[addressCount].Width + 5;
                     cboBat[addressCount].Top = 15;
                     // Intersections have no victims field, so sayVictims and victims are not
                     // touched in this mode.
-                    grpBox[addressCount].Height = Convert.ToInt32(address[addressCount].Height + 30);
+                    grpBox[addressCount].Height = address[addressCount].Height + 30;
                     cboBat[addressCount].Items.AddRange(BattalionList.ToArray());
                     address[addressCount].Text = rdr["StreetCorner"].ToString();
                     cboBat[addressCount].SelectedIndex = cboBat[addressCount].Items.IndexOf(rdr["RespondingBattalion"].ToString());
@@ -220,21 +220,21 @@ namespace fireGTA {
                     sayAddress[addressCount].Location = new System.Drawing.Point(5, 18);
                     grpBox[addressCount].Controls.Add(address[addressCount]);
                     address[addressCount].Top = 15;
-                    address[addressCount].Left = Convert.ToInt32(sayAddress[addressCount].Left + sayAddress[addressCount].Width + 5);
+                    address[addressCount].Left = sayAddress[addressCount].Left + sayAddress[addressCount].Width + 5;
                     address[addressCount].Width = 150;
                     // Both radio buttons share this row's group box, so checking one unchecks the
                     // other. Rows do not affect each other.
                     grpBox[addressCount].Controls.Add(optAdd[addressCount]);
                     optAdd[addressCount].Top = 15;
-                    optAdd[addressCount].Left = Convert.ToInt32(address[addressCount].Left + address[addressCount].Width + 5);
+                    optAdd[addressCount].Left = address[addressCount].Left + address[addressCount].Width + 5;
                     optAdd[addressCount].Text = "Uses Addresses";
                     optAdd[addressCount].AutoSize = true;
                     grpBox[addressCount].Controls.Add(optInter[addressCount]);
                     optInter[addressCount].Top = 15;
-                    optInter[addressCount].Left = Convert.ToInt32(optAdd[addressCount].Left + optAdd[addressCount].Width + 5);
+                    optInter[addressCount].Left = optAdd[addressCount].Left + optAdd[addressCount].Width + 5;
                     optInter[addressCount].Text = "Uses Intersections";
                     optInter[addressCount].AutoSize = true;
-                    grpBox[addressCount].Height = Convert.ToInt32(address[addressCount].Height + 30);
+                    grpBox[addressCount].Height = address[addressCount].Height + 30;
                     address[addressCount].Text = rdr["Name"].ToString();
                     address[addressCount].KeyPress += new KeyPressEventHandler(antiApostrophe);
                     // Only the text "1" means addresses. Any other value, including null, checks
@@ -280,27 +280,27 @@ namespace fireGTA {
                 sayAddress[addressCount].Location = new System.Drawing.Point(5, 18);
                 grpBox[addressCount].Controls.Add(address[addressCount]);
                 address[addressCount].Top = 15;
-                address[addressCount].Left = Convert.ToInt32(sayAddress[addressCount].Left + sayAddress[addressCount].Width + 5);
+                address[addressCount].Left = sayAddress[addressCount].Left + sayAddress[addressCount].Width + 5;
                 address[addressCount].Width = 150;
                 grpBox[addressCount].Controls.Add(sayBattalion[addressCount]);
                 sayBattalion[addressCount].AutoSize = true;
                 sayBattalion[addressCount].Text = "Responding Battalion:";
-                sayBattalion[addressCount].Left = Convert.ToInt32(address[addressCount].Left + address[addressCount].Width + 5);
+                sayBattalion[addressCount].Left = address[addressCount].Left + address[addressCount].Width + 5;
                 sayBattalion[addressCount].Top = 18;
                 grpBox[addressCount].Controls.Add(cboBat[addressCount]);
-                cboBat[addressCount].Left = Convert.ToInt32(sayBattalion[addressCount].Left + sayBattalion[addressCount].Width + 5);
+                cboBat[addressCount].Left = sayBattalion[addressCount].Left + sayBattalion[addressCount].Width + 5;
                 cboBat[addressCount].Top = 15;
                 grpBox[addressCount].Controls.Add(sayVictims[addressCount]);
-                sayVictims[addressCount].Left = Convert.ToInt32(cboBat[addressCount].Left + cboBat[addressCount].Width + 5);
+                sayVictims[addressCount].Left = cboBat[addressCount].Left + cboBat[addressCount].Width + 5;
                 sayVictims[addressCount].Top = 18;
                 sayVictims[addressCount].Text = "Possible Victims:";
                 sayVictims[addressCount].AutoSize = true;
                 grpBox[addressCount].Controls.Add(victims[addressCount]);
-                victims[addressCount].Left = Convert.ToInt32(sayVictims[addressCount].Left + sayVictims[addressCount].Width + 5);
+                victims[addressCount].Left = sayVictims[addressCount].Left + sayVictims[addressCount].Width + 5;
                 victims[addressCount].Top = 15;
                 victims[addressCount].Width = 20;
                 victims[addressCount].MaxLength = 2;
-                grpBox[addressCount].Height = Convert.ToInt32(address[addressCount].Height + 30);
+                grpBox[addressCount].Height = address[addressCount].Height + 30;
                 cboBat[addressCount].Items.AddRange(BattalionList.ToArray());
                 address[addressCount].KeyPress += new KeyPressEventHandler(antiApostrophe);
             }
@@ -325,17 +325,17 @@ namespace fireGTA {
                 sayAddress[addressCount].Location = new System.Drawing.Point(5, 18);
                 grpBox[addressCount].Controls.Add(address[addressCount]);
                 address[addressCount].Top = 15;
-                address[addressCount].Left = Convert.ToInt32(sayAddress[addressCount].Left + sayAddress[addressCount].Width + 5);
+                address[addressCount].Left = sayAddress[addressCount].Left + sayAddress[addressCount].Width + 5;
                 address[addressCount].Width = 150;
                 grpBox[addressCount].Controls.Add(sayBattalion[addressCount]);
                 sayBattalion[addressCount].AutoSize = true;
                 sayBattalion[addressCount].Text = "Responding Battalion:";
-                sayBattalion[addressCount].Left = Convert.ToInt32(address[addressCount].Left + address[addressCount].Width + 5);
+                sayBattalion[addressCount].Left = address[addressCount].Left + address[addressCount].Width + 5;
                 sayBattalion[addressCount].Top = 18;
                 grpBox[addressCount].Controls.Add(cboBat[addressCount]);
-                cboBat[addressCount].Left = Convert.ToInt32(sayBattalion[addressCount].Left + sayBattalion[addressCount].Width + 5);
+                cboBat[addressCount].Left = sayBattalion[addressCount].Left + sayBattalion[addressCount].Width + 5;
                 cboBat[addressCount].Top = 15;
-                grpBox[addressCount].Height = Convert.ToInt32(address[addressCount].Height + 30);
+                grpBox[addressCount].Height = address[addressCount].Height + 30;
                 cboBat[addressCount].Items.AddRange(BattalionList.ToArray());
                 address[addressCount].KeyPress += new KeyPressEventHandler(antiApostrophe);
             }
@@ -362,19 +362,19 @@ namespace fireGTA {
                 sayAddress[alertCount].Location = new System.Drawing.Point(5, 18);
                 grpBox[alertCount].Controls.Add(address[alertCount]);
                 address[alertCount].Top = 15;
-                address[alertCount].Left = Convert.ToInt32(sayAddress[alertCount].Left + sayAddress[alertCount].Width + 5);
+                address[alertCount].Left = sayAddress[alertCount].Left + sayAddress[alertCount].Width + 5;
                 address[alertCount].Width = 150;
                 grpBox[alertCount].Controls.Add(optAdd[alertCount]);
                 optAdd[alertCount].Top = 15;
-                optAdd[alertCount].Left = Convert.ToInt32(address[alertCount].Left + address[alertCount].Width + 5);
+                optAdd[alertCount].Left = address[alertCount].Left + address[alertCount].Width + 5;
                 optAdd[alertCount].Text = "Uses Addresses";
                 optAdd[alertCount].AutoSize = true;
                 grpBox[alertCount].Controls.Add(optInter[alertCount]);
                 optInter[alertCount].Top = 15;
-                optInter[alertCount].Left = Convert.ToInt32(optAdd[alertCount].Left + optAdd[alertCount].Width + 5);
+                optInter[alertCount].Left = optAdd[alertCount].Left + optAdd[alertCount].Width + 5;
                 optInter[alertCount].Text = "Uses Intersections";
                 optInter[alertCount].AutoSize = true;
-                grpBox[alertCount].Height = Convert.ToInt32(address[alertCount].Height + 30);
+                grpBox[alertCount].Height = address[alertCount].Height + 30;
             }
         }
 
@@ -464,7 +464,7 @@ namespace fireGTA {
         }
 
         private void antiApostrophe(object sender, KeyPressEventArgs e) {
-            if(e.KeyChar == Convert.ToChar("'"))
+            if(e.KeyChar == '\'')
                 e.Handled = true;
         }
     }

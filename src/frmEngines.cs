@@ -52,7 +52,7 @@ namespace fireGTA
             frmEngineDetail detail = new frmEngineDetail();
             detail.Show();
             // Each field is a separate lookup by engine name.
-            detail.setForm(str, Common.getResult(Common.TableType.data, "EngineAvailability", "Status", new string[] { "[Engine]='" + escapeSql(str) + "'" }), Common.getResult(Common.TableType.data, "EngineAvailability", "Battalion", new string[] { "[Engine]='" + escapeSql(str) + "'" }), Common.getResult(Common.TableType.data, "EngineAvailability", "Calls", new string[] { "[Engine]='" + escapeSql(str) + "'" }));
+            detail.setForm(str, Common.getResult(Common.TableType.data, "EngineAvailability", "Status", "[Engine]='" + escapeSql(str) + "'"), Common.getResult(Common.TableType.data, "EngineAvailability", "Battalion", "[Engine]='" + escapeSql(str) + "'"), Common.getResult(Common.TableType.data, "EngineAvailability", "Calls", "[Engine]='" + escapeSql(str) + "'"));
         }
 
         protected override void Dispose(bool disposing)

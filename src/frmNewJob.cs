@@ -129,10 +129,9 @@ namespace fireGTA
             SqlCeDataReader SQLRead = null;
             SQLCmd.Connection = SQLConn;
             SQLRead = SQLCmd.ExecuteReader();
-            int i = 0;
             // A data reader only moves forward, so reading ID times leaves it on the ID-th row,
             // counting from 1.
-            for (i = 0; i < ID; i++)
+            for (int i = 0; i < ID; i++)
             {
                 SQLRead.Read();
             }
@@ -268,10 +267,9 @@ namespace fireGTA
             // The empty check and the two header texts are the only entries that are not engines.
             if (cboEngine.Text != "" && cboEngine.Text != "*  Requested Battalion:" && cboEngine.Text != "*  Other Engines:")
             {
-                Common.TableType instanceType = 0;
                 // The engine's stored Calls value plus one. This is written together with the
                 // Responding status.
-                int lastCall = Convert.ToInt32(Common.getResult(instanceType, "EngineAvailability", "Calls", new string[] { "Engine='" + escapeSQL(cboEngine.Text) + "'" })) + 1;
+                int lastCall = Convert.ToInt32(Common.getResult(Common.TableType.data, "EngineAvailability", "Calls", "Engine='" + escapeSQL(cboEngine.Text) + "'")) + 1;
                 txtList.AppendText(cboEngine.Text + ", ");
                 Common.sendSQLCommand("UPDATE EngineAvailability SET Status='Responding', Calls='" + lastCall + "' WHERE Engine='" + escapeSQL(cboEngine.Text) + "' AND Status='Available'");
                 RespondingUnits.Add(cboEngine.Text);
