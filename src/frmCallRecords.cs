@@ -32,7 +32,7 @@ namespace fireGTA
         {
             this.dtaCalls = new System.Windows.Forms.DataGridView();
             ((System.ComponentModel.ISupportInitialize)(this.dtaCalls)).BeginInit();
-            base.SuspendLayout();
+            this.SuspendLayout();
             this.dtaCalls.AllowUserToAddRows = false;
             this.dtaCalls.AllowUserToDeleteRows = false;
             this.dtaCalls.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
@@ -40,17 +40,17 @@ namespace fireGTA
             this.dtaCalls.Location = new System.Drawing.Point(0, 0);
             this.dtaCalls.Name = "dtaCalls";
             this.dtaCalls.ReadOnly = true;
-            this.dtaCalls.Size = new System.Drawing.Size(0x280, 0xe7);
+            this.dtaCalls.Size = new System.Drawing.Size(640, 231);
             this.dtaCalls.TabIndex = 0;
-            base.AutoScaleDimensions = new System.Drawing.SizeF(6f, 13f);
-            base.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            base.ClientSize = new System.Drawing.Size(0x280, 0xe7);
-            base.Controls.Add(this.dtaCalls);
-            base.Name = "frmCallRecords";
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6f, 13f);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(640, 231);
+            this.Controls.Add(this.dtaCalls);
+            this.Name = "frmCallRecords";
             this.Text = "Call Records";
-            base.Load += new EventHandler(this.frmCallRecords_Load);
+            this.Load += new EventHandler(this.frmCallRecords_Load);
             ((System.ComponentModel.ISupportInitialize)this.dtaCalls).EndInit();
-            base.ResumeLayout(false);
+            this.ResumeLayout(false);
         }
     }
 }

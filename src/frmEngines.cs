@@ -5,7 +5,6 @@ namespace fireGTA
     using System.Data;
     using System.Data.SqlServerCe;
     using System.Drawing;
-    using System.Runtime.CompilerServices;
     using System.Windows.Forms;
 
     /// <summary>
@@ -81,13 +80,13 @@ namespace fireGTA
 
         private void InitializeComponent()
         {
-            ComponentResourceManager manager = new ComponentResourceManager(typeof(frmEngines));
+            ComponentResourceManager resources = new ComponentResourceManager(typeof(frmEngines));
             this.dtaEngines = new System.Windows.Forms.DataGridView();
             this.cmdDel = new System.Windows.Forms.Button();
             this.panel1 = new System.Windows.Forms.Panel();
             ((System.ComponentModel.ISupportInitialize)(this.dtaEngines)).BeginInit();
             this.panel1.SuspendLayout();
-            base.SuspendLayout();
+            this.SuspendLayout();
             this.dtaEngines.AllowUserToAddRows = false;
             this.dtaEngines.AllowUserToDeleteRows = false;
             this.dtaEngines.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
@@ -96,35 +95,35 @@ namespace fireGTA
             this.dtaEngines.Name = "dtaEngines";
             this.dtaEngines.ReadOnly = true;
             this.dtaEngines.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
-            this.dtaEngines.Size = new System.Drawing.Size(0x200, 0xe7);
+            this.dtaEngines.Size = new System.Drawing.Size(512, 231);
             this.dtaEngines.TabIndex = 0;
             this.dtaEngines.CellDoubleClick += new DataGridViewCellEventHandler(this.dtaEngines_CellContentClick);
             this.cmdDel.Location = new System.Drawing.Point(3, 3);
             this.cmdDel.Name = "cmdDel";
-            this.cmdDel.Size = new System.Drawing.Size(0x4b, 0x17);
+            this.cmdDel.Size = new System.Drawing.Size(75, 23);
             this.cmdDel.TabIndex = 2;
             this.cmdDel.Text = "Delete";
             this.cmdDel.UseVisualStyleBackColor = true;
             this.cmdDel.Click += new EventHandler(this.cmdDel_Click);
             this.panel1.Controls.Add(this.cmdDel);
             this.panel1.Dock = System.Windows.Forms.DockStyle.Bottom;
-            this.panel1.Location = new System.Drawing.Point(0, 0xc1);
+            this.panel1.Location = new System.Drawing.Point(0, 193);
             this.panel1.Name = "panel1";
-            this.panel1.Size = new System.Drawing.Size(0x200, 0x26);
+            this.panel1.Size = new System.Drawing.Size(512, 38);
             this.panel1.TabIndex = 2;
-            base.AutoScaleDimensions = new SizeF(6f, 13f);
-            base.AutoScaleMode = AutoScaleMode.Font;
-            base.ClientSize = new System.Drawing.Size(0x200, 0xe7);
-            base.Controls.Add(this.panel1);
-            base.Controls.Add(this.dtaEngines);
-            base.Icon = (Icon) manager.GetObject("$this.Icon");
-            base.Name = "frmEngines";
-            base.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.AutoScaleDimensions = new SizeF(6f, 13f);
+            this.AutoScaleMode = AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(512, 231);
+            this.Controls.Add(this.panel1);
+            this.Controls.Add(this.dtaEngines);
+            this.Icon = (Icon) resources.GetObject("$this.Icon");
+            this.Name = "frmEngines";
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Engines";
-            base.Load += new EventHandler(this.frmEngines_Load);
+            this.Load += new EventHandler(this.frmEngines_Load);
             ((System.ComponentModel.ISupportInitialize)this.dtaEngines).EndInit();
             this.panel1.ResumeLayout(false);
-            base.ResumeLayout(false);
+            this.ResumeLayout(false);
         }
 
         private void mnuEdit_Click(object sender, EventArgs e)
