@@ -46,10 +46,10 @@ namespace fireGTA
 
         private void cmdAdd_Click(object sender, EventArgs e)
         {
-            frmAddEvent event2 = new frmAddEvent();
-            event2.ID = this.ID;
-            event2.parentForm = this;
-            event2.Show();
+            frmAddEvent addEvent = new frmAddEvent();
+            addEvent.ID = this.ID;
+            addEvent.parentForm = this;
+            addEvent.Show();
         }
 
         private void cmdClear_Click(object sender, EventArgs e)
@@ -72,12 +72,12 @@ namespace fireGTA
         {
             // One Yes/No prompt per engine returned. An engine is shopped only on Yes, and
             // declining still lets the return go ahead.
-            foreach (string str in Common.checkFireCallTotals())
+            foreach (string engine in Common.checkFireCallTotals())
             {
-                string result = Common.getResult(Common.TableType.data, "EngineAvailability", "Calls", "[Engine]='" + escapeSql(str) + "'");
-                if (MessageBox.Show("Engine '" + str + "' has reached or exceeded 10 calls without visiting a shop (current calls: " + result + ")\n\nWould you like to shop this engine now?", "Alert", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
+                string result = Common.getResult(Common.TableType.data, "EngineAvailability", "Calls", "[Engine]='" + escapeSql(engine) + "'");
+                if (MessageBox.Show("Engine '" + engine + "' has reached or exceeded 10 calls without visiting a shop (current calls: " + result + ")\n\nWould you like to shop this engine now?", "Alert", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
                 {
-                    Common.shopEngine(str);
+                    Common.shopEngine(engine);
                 }
             }
             // Order matters: this call's units must become Available first, so that the next

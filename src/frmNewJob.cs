@@ -39,7 +39,7 @@ namespace fireGTA
         private Timer tmrSound;
         private List<string> RespondingUnits = new List<string>();
         private SoundPlayer alert = new SoundPlayer(Application.StartupPath + "\\alert.wav");
-        private string perferredBattalion = string.Empty;
+        private string preferredBattalion = string.Empty;
         /// <summary>
         /// PlaySync blocks until the sound ends. Looped starts at 1 to count that first play.
         /// </summary>
@@ -61,10 +61,10 @@ namespace fireGTA
 
         private void cmdAccept_Click(object sender, EventArgs e)
         {
-            var catchThis = new Random();
+            var rand = new Random();
             // A random ID from 100..9999 is written both to the Calls row and to each responding
             // engine's ID.
-            ID = catchThis.Next(100, 10000);
+            ID = rand.Next(100, 10000);
             parentForm.addNewFireJob(ID.ToString(), (txtList.Text + ": " + lblMaj.Text + " at " + lblMin.Text));
             Common.sendSQLCommand("INSERT INTO Calls VALUES ('"+ escapeSQL(lblMaj.Text) +"', '"+ escapeSQL(lblMin.Text) +"', '"+ escapeSQL(lblVehicles.Text) +"', '"+ escapeSQL(lblVictims.Text) +"', '"+ escapeSQL(txtList.Text) +"', '"+ ID.ToString() +"')");
             foreach (string engine in RespondingUnits)
@@ -80,17 +80,17 @@ namespace fireGTA
         /// </summary>
         public bool willRaiseAlert(bool isBeingForced)
         {
-            var catchThis = new Random();
-            int forced;
+            var rand = new Random();
+            int upperBound;
             if (isBeingForced)
             {
-                forced = 61;
+                upperBound = 61;
             }
             else
             {
-                forced = 100;
+                upperBound = 100;
             }
-            Value = catchThis.Next(0, forced);
+            Value = rand.Next(0, upperBound);
             if (Value > 61)
             {
                 return false;
@@ -122,16 +122,16 @@ namespace fireGTA
             // inclusive. With 3 rows, TotalRows becomes 4 and Next(1, 4) yields 1, 2 or 3.
             TotalRows++;
             Random rand = new Random();
-            int ID = rand.Next(1, TotalRows);
+            int alertRow = rand.Next(1, TotalRows);
             SQLAdap.Dispose();
             SQLData.Clear();
             SqlCeCommand SQLCmd = new SqlCeCommand("SELECT * FROM [Alerts]");
             SqlCeDataReader SQLRead = null;
             SQLCmd.Connection = SQLConn;
             SQLRead = SQLCmd.ExecuteReader();
-            // A data reader only moves forward, so reading ID times leaves it on the ID-th row,
-            // counting from 1.
-            for (int i = 0; i < ID; i++)
+            // A data reader only moves forward, so reading alertRow times leaves it on the
+            // alertRow-th row, counting from 1.
+            for (int i = 0; i < alertRow; i++)
             {
                 SQLRead.Read();
             }
@@ -161,16 +161,16 @@ namespace fireGTA
                 }
                 // Picks a 1-based row from 1 to the address count inclusive, using the same
                 // read-forward approach as the alert pick.
-                int rigCount = rand.Next(1, addresses + 1);
+                int addressRow = rand.Next(1, addresses + 1);
                 SQLRead.Close();
                 SQLRead = SQLCmd.ExecuteReader();
-                for (int z = 0; z < rigCount; z++)
+                for (int z = 0; z < addressRow; z++)
                 {
                     SQLRead.Read();
                 }
                 lblMin.Text = SQLRead["Address"].ToString();
                 Victims = Convert.ToInt32(SQLRead["MaxVictims"].ToString());
-                perferredBattalion = SQLRead["RespondingBattalion"].ToString();
+                preferredBattalion = SQLRead["RespondingBattalion"].ToString();
             }
             else
             {
@@ -192,15 +192,15 @@ namespace fireGTA
                 {
                     ct++;
                 }
-                int rigCount = rand.Next(1, ct + 1);
+                int intersectionRow = rand.Next(1, ct + 1);
                 SQLRead.Close();
                 SQLRead = SQLCmd.ExecuteReader();
-                for (int z = 0; z < rigCount; z++)
+                for (int z = 0; z < intersectionRow; z++)
                 {
                     SQLRead.Read();
                 }
                 lblMin.Text = SQLRead["StreetCorner"].ToString();
-                perferredBattalion = SQLRead["RespondingBattalion"].ToString();
+                preferredBattalion = SQLRead["RespondingBattalion"].ToString();
             }
             SQLRead.Close();
             SQLConn.Close();
@@ -226,7 +226,7 @@ namespace fireGTA
             SqlCeDataReader engines = null;
             cmdEngine.Connection = fire;
             cmdEngine.CommandText = "SELECT [Engine] FROM EngineAvailability WHERE Status='Available' AND Battalion=@battalion";
-            cmdEngine.Parameters.AddWithValue("@battalion", perferredBattalion);
+            cmdEngine.Parameters.AddWithValue("@battalion", preferredBattalion);
             fire.Open();
             engines = cmdEngine.ExecuteReader();
             // These header entries only separate the two groups. cmdAdd_Click rejects them by
@@ -258,7 +258,7 @@ namespace fireGTA
             lblMin.Text = Location;
             lblVehicles.Text = Vehicles;
             lblVictims.Text = Victims;
-            perferredBattalion = Battalion;
+            preferredBattalion = Battalion;
             resetEngines();
         }
 
@@ -328,7 +328,7 @@ namespace fireGTA
             SqlCeDataReader engines = null;
             engineCmd.Connection = fire;
             engineCmd.CommandText = "SELECT [Engine] FROM EngineAvailability WHERE Status='Available' AND [Battalion]=@battalion";
-            engineCmd.Parameters.AddWithValue("@battalion", perferredBattalion);
+            engineCmd.Parameters.AddWithValue("@battalion", preferredBattalion);
             fire.Open();
             engines = engineCmd.ExecuteReader();
             cboEngine.Items.Add("*  Requested Battalion:");
