@@ -39,7 +39,7 @@ namespace fireGTA
             this.cmdTmrCh = new System.Windows.Forms.Button();
             this.cmdViewCalls = new System.Windows.Forms.Button();
             this.cmdEngines = new System.Windows.Forms.Button();
-            this.cmdDisMap = new System.Windows.Forms.Button();
+            this.cmdUpdate = new System.Windows.Forms.Button();
             this.cmdExit = new System.Windows.Forms.Button();
             this.cmdCustom = new System.Windows.Forms.Button();
             this.panel1 = new System.Windows.Forms.Panel();
@@ -68,7 +68,7 @@ namespace fireGTA
             treeNode1});
             this.treeView1.Size = new System.Drawing.Size(179, 623);
             this.treeView1.TabIndex = 1;
-            this.treeView1.NodeMouseDoubleClick += new System.Windows.Forms.TreeNodeMouseClickEventHandler(this.treeView1_AfterSelect);
+            this.treeView1.NodeMouseDoubleClick += new System.Windows.Forms.TreeNodeMouseClickEventHandler(this.treeView1_NodeMouseDoubleClick);
             // 
             // tmrRandEvent
             // 
@@ -113,7 +113,7 @@ namespace fireGTA
             this.cmdTmrCh.TabIndex = 3;
             this.cmdTmrCh.Text = "Turn Event Timer Off";
             this.cmdTmrCh.UseVisualStyleBackColor = true;
-            this.cmdTmrCh.Click += new System.EventHandler(this.button2_Click);
+            this.cmdTmrCh.Click += new System.EventHandler(this.cmdTmrCh_Click);
             // 
             // cmdViewCalls
             // 
@@ -135,15 +135,15 @@ namespace fireGTA
             this.cmdEngines.UseVisualStyleBackColor = true;
             this.cmdEngines.Click += new System.EventHandler(this.cmdEngines_Click);
             // 
-            // cmdDisMap
+            // cmdUpdate
             // 
-            this.cmdDisMap.Location = new System.Drawing.Point(11, 345);
-            this.cmdDisMap.Name = "cmdDisMap";
-            this.cmdDisMap.Size = new System.Drawing.Size(75, 38);
-            this.cmdDisMap.TabIndex = 7;
-            this.cmdDisMap.Text = "Update Program";
-            this.cmdDisMap.UseVisualStyleBackColor = true;
-            this.cmdDisMap.Click += new System.EventHandler(this.cmdDisMap_Click);
+            this.cmdUpdate.Location = new System.Drawing.Point(11, 345);
+            this.cmdUpdate.Name = "cmdUpdate";
+            this.cmdUpdate.Size = new System.Drawing.Size(75, 38);
+            this.cmdUpdate.TabIndex = 7;
+            this.cmdUpdate.Text = "Update Program";
+            this.cmdUpdate.UseVisualStyleBackColor = true;
+            this.cmdUpdate.Click += new System.EventHandler(this.cmdUpdate_Click);
             // 
             // cmdExit
             // 
@@ -174,7 +174,7 @@ namespace fireGTA
             this.panel1.Controls.Add(this.label2);
             this.panel1.Controls.Add(this.cmdCustom);
             this.panel1.Controls.Add(this.cmdExit);
-            this.panel1.Controls.Add(this.cmdDisMap);
+            this.panel1.Controls.Add(this.cmdUpdate);
             this.panel1.Controls.Add(this.cmdEngines);
             this.panel1.Controls.Add(this.cmdViewCalls);
             this.panel1.Controls.Add(this.cmdTmrCh);
@@ -301,7 +301,7 @@ namespace fireGTA
         private System.Windows.Forms.Button cmdTmrCh;
         private System.Windows.Forms.Button cmdViewCalls;
         private System.Windows.Forms.Button cmdEngines;
-        private System.Windows.Forms.Button cmdDisMap;
+        private System.Windows.Forms.Button cmdUpdate;
         private System.Windows.Forms.Button cmdExit;
         private System.Windows.Forms.Button cmdCustom;
         private System.Windows.Forms.Panel panel1;

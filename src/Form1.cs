@@ -67,7 +67,7 @@ namespace fireGTA
         /// The timer state is read from the button caption. The caption must match the designer's
         /// initial text exactly, or the toggle inverts.
         /// </summary>
-        private void button2_Click(object sender, EventArgs e)
+        private void cmdTmrCh_Click(object sender, EventArgs e)
         {
             if (cmdTmrCh.Text == "Turn Event Timer Off")
             {
@@ -109,10 +109,9 @@ namespace fireGTA
         }
 
         /// <summary>
-        /// Despite the name, this handler is wired to NodeMouseDoubleClick. The root node is
-        /// skipped because it holds no call.
+        /// The root node is skipped because it holds no call.
         /// </summary>
-        private void treeView1_AfterSelect(object sender, TreeNodeMouseClickEventArgs e)
+        private void treeView1_NodeMouseDoubleClick(object sender, TreeNodeMouseClickEventArgs e)
         {
             if (e.Node.Name != "nodMain")
             {
@@ -165,7 +164,7 @@ namespace fireGTA
             Application.Exit();
         }
 
-        private void cmdDisMap_Click(object sender, EventArgs e)
+        private void cmdUpdate_Click(object sender, EventArgs e)
         {
             Common.updateSoftware(Application.StartupPath);
         }

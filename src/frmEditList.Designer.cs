@@ -98,7 +98,7 @@ namespace fireGTA {
             this.Name = "frmEditList";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Edit by List";
-            this.Load += new System.EventHandler(this.frmEditAddress_Load);
+            this.Load += new System.EventHandler(this.frmEditList_Load);
             this.grpMain.ResumeLayout(false);
             this.ResumeLayout(false);
 

@@ -40,7 +40,7 @@ namespace fireGTA {
         /// use sender or e. If Common.editingWhat matches none of the three modes, no rows are
         /// loaded.
         /// </summary>
-        private void frmEditAddress_Load(object sender, EventArgs e) {
+        private void frmEditList_Load(object sender, EventArgs e) {
             SqlCeConnection conn = new SqlCeConnection(Form1.ConnectStringAddress());
             SqlCeDataReader rdr = null;
 
@@ -438,7 +438,7 @@ namespace fireGTA {
             // with each save.
             BattalionList.Clear();
 
-            frmEditAddress_Load(null, null);
+            frmEditList_Load(null, null);
             #endregion
 
             MessageBox.Show("Saved!");

@@ -40,18 +40,18 @@ namespace fireGTA
             }
         }
 
-        private void dtaEngines_CellContentClick(object sender, DataGridViewCellEventArgs e)
+        private void dtaEngines_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
             // A double-click on the column header gives row index -1.
             if (e.RowIndex < 0)
             {
                 return;
             }
-            string str = this.dtaEngines["Engine", e.RowIndex].Value.ToString();
+            string engine = this.dtaEngines["Engine", e.RowIndex].Value.ToString();
             frmEngineDetail detail = new frmEngineDetail();
             detail.Show();
             // Each field is a separate lookup by engine name.
-            detail.setForm(str, Common.getResult(Common.TableType.data, "EngineAvailability", "Status", "[Engine]='" + escapeSql(str) + "'"), Common.getResult(Common.TableType.data, "EngineAvailability", "Battalion", "[Engine]='" + escapeSql(str) + "'"), Common.getResult(Common.TableType.data, "EngineAvailability", "Calls", "[Engine]='" + escapeSql(str) + "'"));
+            detail.setForm(engine, Common.getResult(Common.TableType.data, "EngineAvailability", "Status", "[Engine]='" + escapeSql(engine) + "'"), Common.getResult(Common.TableType.data, "EngineAvailability", "Battalion", "[Engine]='" + escapeSql(engine) + "'"), Common.getResult(Common.TableType.data, "EngineAvailability", "Calls", "[Engine]='" + escapeSql(engine) + "'"));
         }
 
         protected override void Dispose(bool disposing)
@@ -97,7 +97,7 @@ namespace fireGTA
             this.dtaEngines.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dtaEngines.Size = new System.Drawing.Size(512, 231);
             this.dtaEngines.TabIndex = 0;
-            this.dtaEngines.CellDoubleClick += new DataGridViewCellEventHandler(this.dtaEngines_CellContentClick);
+            this.dtaEngines.CellDoubleClick += new DataGridViewCellEventHandler(this.dtaEngines_CellDoubleClick);
             this.cmdDel.Location = new System.Drawing.Point(3, 3);
             this.cmdDel.Name = "cmdDel";
             this.cmdDel.Size = new System.Drawing.Size(75, 23);
@@ -129,8 +129,8 @@ namespace fireGTA
         private void mnuEdit_Click(object sender, EventArgs e)
         {
             // Needs a current cell; it is null on an empty grid.
-            string str = this.dtaEngines["Engine", this.dtaEngines.CurrentCell.RowIndex].Value.ToString();
-            Common.shopEngine(str);
+            string engine = this.dtaEngines["Engine", this.dtaEngines.CurrentCell.RowIndex].Value.ToString();
+            Common.shopEngine(engine);
         }
     }
 }
